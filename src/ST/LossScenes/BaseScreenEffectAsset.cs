@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace ST.LossScenes
+{
+	/// <summary>
+	/// A screen effect as the inspector edits it.
+	/// </summary>
+	public class BaseScreenEffectAsset : ScriptableObject
+	{
+	}
+}
