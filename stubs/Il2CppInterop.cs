@@ -34,14 +34,17 @@ namespace Il2CppInterop.Runtime
 
 		private static T Target<T>(IntPtr handle) => (T)GCHandle.FromIntPtr(handle).Target;
 
-		private static IntPtr ClassNamed(string name)
+		// The handle stored under key, made on its first lookup.
+		private static IntPtr GetOrMake<TKey>(Dictionary<TKey, IntPtr> handles, TKey key, Func<object> make)
 		{
-			if (!classes.TryGetValue(name, out IntPtr klass))
+			if (!handles.TryGetValue(key, out IntPtr handle))
 			{
-				classes[name] = klass = Handle(new NativeClass { Name = name });
+				handles[key] = handle = Handle(make());
 			}
-			return klass;
+			return handle;
 		}
+
+		private static IntPtr ClassNamed(string name) => GetOrMake(classes, name, () => new NativeClass { Name = name });
 
 		public static IntPtr GetIl2CppClass(string assemblyName, string namespaze, string className) => ClassNamed(assemblyName + ":" + namespaze + "." + className);
 
@@ -49,25 +52,13 @@ namespace Il2CppInterop.Runtime
 
 		public static IntPtr GetIl2CppField(IntPtr clazz, string fieldName)
 		{
-			NativeClass nativeClass = Target<NativeClass>(clazz);
-			if (!nativeClass.Fields.TryGetValue(fieldName, out IntPtr field))
-			{
-				nativeClass.Fields[fieldName] = field = Handle((uint)(HeaderSize + SlotSize * nativeClass.Fields.Count));
-			}
-			return field;
+			Dictionary<string, IntPtr> fields = Target<NativeClass>(clazz).Fields;
+			return GetOrMake(fields, fieldName, () => (uint)(HeaderSize + SlotSize * fields.Count));
 		}
 
 		public static uint il2cpp_field_get_offset(IntPtr field) => Target<uint>(field);
 
-		public static IntPtr GetIl2CppMethodByToken(IntPtr clazz, int token)
-		{
-			NativeClass nativeClass = Target<NativeClass>(clazz);
-			if (!nativeClass.Methods.TryGetValue(token, out IntPtr method))
-			{
-				nativeClass.Methods[token] = method = Handle(new NativeMethod());
-			}
-			return method;
-		}
+		public static IntPtr GetIl2CppMethodByToken(IntPtr clazz, int token) => GetOrMake(Target<NativeClass>(clazz).Methods, token, () => new NativeMethod());
 
 		public static void il2cpp_runtime_class_init(IntPtr klass)
 		{
