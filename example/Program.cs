@@ -107,7 +107,9 @@ Block block = new Block();
 block.CommandList.Add(command);
 block.CommandList.Add(new EndBossAppearanceTalkCommand());
 Console.WriteLine($"  the talk block's command is at 0x{talkBlock.CommandList[0].Pointer:x}, the next command at 0x{block.CommandList[1].Pointer:x}; beginning the block");
-block.BeginTalkEvent();
+_ = block.BeginTalkEvent();
+Console.WriteLine($"  the talk is running; EndBossTalkEventCommand removed: {command == null}; the talk's command continues");
+talkBlock.CommandList[0].Continue();
 Console.WriteLine($"  EndBossTalkEventCommand removed: {command == null}");
 
 static IntPtr Method<T>(int token) => IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<T>.NativeClassPtr, token);

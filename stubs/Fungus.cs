@@ -1,6 +1,7 @@
 // Stand-in for Fungus's flowchart: the proxies it wraps, and a command that its block enters in turn.
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using UnityEngine;
 
 namespace Fungus
@@ -26,21 +27,29 @@ namespace Fungus
 		// The commands of this block, in the order they run.
 		public List<Command> CommandList = new List<Command>();
 
-		/// <summary>
-		/// Starts the block by entering its first command; false when it has none.
-		/// </summary>
-		public bool BeginTalkEvent() => Enter(0);
+		private TaskCompletionSource<bool> _finished;
 
-		internal bool Enter(int index)
+		/// <summary>
+		/// Starts the block by entering its first command. The task ends when its last command
+		/// continues, false when it has none.
+		/// </summary>
+		public Task<bool> BeginTalkEvent()
+		{
+			_finished = new TaskCompletionSource<bool>();
+			Enter(0);
+			return _finished.Task;
+		}
+
+		internal void Enter(int index)
 		{
 			if (index >= CommandList.Count)
 			{
-				return false;
+				_finished.TrySetResult(index > 0);
+				return;
 			}
 			CommandList[index].ParentBlock = this;
 			CommandList[index].CommandIndex = index;
 			CommandList[index].OnEnter();
-			return true;
 		}
 	}
 

@@ -9,7 +9,7 @@ namespace LossScenes.Tests;
 public class TalkCommandTests
 {
 	[Fact]
-	public void EndBossTalkEventCommand_BeginsItsTalkThenContinuesAndRemovesItself()
+	public void EndBossTalkEventCommand_BeginsItsTalkThenContinuesAndRemovesItselfOnceTheTalkEnds()
 	{
 		Calls.Clear();
 		Record<EndBossAppearanceTalkCommand>(100663326, "OnEnter");
@@ -23,7 +23,11 @@ public class TalkCommandTests
 		block.CommandList.Add(command);
 		block.CommandList.Add(appearance);
 
-		Assert.True(block.BeginTalkEvent());
+		block.BeginTalkEvent();
+		Assert.Equal(new[] { Call("OnEnter", talkAppearance.Pointer) }, Calls);
+		Assert.False(command == null);
+
+		talkAppearance.Continue();
 		Assert.Equal(new[] { Call("OnEnter", talkAppearance.Pointer), Call("OnEnter", appearance.Pointer) }, Calls);
 		Assert.True(command == null);
 	}
