@@ -31,7 +31,7 @@ namespace Fungus
 
 		/// <summary>
 		/// Starts the block by entering its first command. The task ends when its last command
-		/// continues, false when it has none.
+		/// continues; its result is false when the block has no commands.
 		/// </summary>
 		public Task<bool> BeginTalkEvent()
 		{
