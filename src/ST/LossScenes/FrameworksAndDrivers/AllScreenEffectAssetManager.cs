@@ -16,17 +16,17 @@ namespace ST.LossScenes.FrameworksAndDrivers
 {
 	public class AllScreenEffectAssetManager : ScriptableObjectInstaller
 	{
-		// DontForget 显示可供进行特效绑定的选项
+		// 显示可供进行特效绑定的选项
 		[System.Serializable]
 		public class ScreenEffectSet
 		{
 			public string effectName;
-			// DontForget ScreenEffectAsset 不能用作为Enum的类型，类型转换的时候只能强转为 BaseScreenEffect ，显示为空
-			// DontForget 既然强转为 BaseScreenEffect，可以将 ScreenEffectAsset 设置为 BaseScreenEffect，方便在 Inspector 中进行编辑
+			// ScreenEffectAsset 不能用作为Enum的类型，类型转换的时候只能强转为 BaseScreenEffect ，显示为空
+			// 既然强转为 BaseScreenEffect，可以将 ScreenEffectAsset 设置为 BaseScreenEffect，方便在 Inspector 中进行编辑
 			public BaseScreenEffectAsset effect;
 		}
 
-		// DontForget 新增，每个场景为一个 ScriptableObjectInstaller，新增一个总Installer把这些灌入。
+		// 新增，每个场景为一个 ScriptableObjectInstaller，新增一个总Installer把这些灌入。
 		// 对应代码 ScriptableObjectInstaller.cs 的 InstallFromResources
 		public List<ScreenEffectSet> effectSets = new List<ScreenEffectSet>();
 		
@@ -73,7 +73,7 @@ namespace ST.LossScenes.FrameworksAndDrivers
 				// Handed out only for the "Singleton" id while clone effects are off; that case
 				// returns before any popup or playback.
 				var duplicatedSingleton = Equals(c.LookupId, "Singleton") && !stageEffectFlow.isUseCloneScreenEffect;
-				bool mm = false;
+				bool playEffect = false;
 
 				if (duplicatedSingleton)
 					return duplicatedSingleton;
@@ -84,7 +84,7 @@ namespace ST.LossScenes.FrameworksAndDrivers
 				{
 					if (item.title == effectName && item.contentFlag == 0)
 					{
-						mm = true;
+						playEffect = true;
 					}
 					else if (item.title == effectName && item.contentFlag != 0)
 					{
@@ -92,7 +92,7 @@ namespace ST.LossScenes.FrameworksAndDrivers
 					}
 				}
 
-				if (mm)
+				if (playEffect)
 					StageEffectFlow.instance.PlayEffectWithName(effectName);
 
 				// Always false here, so a request that triggers popups or playback never receives
