@@ -30,7 +30,7 @@ public class BossBeggingTalkCombine : Il2CppSystem.Object
 		{
 			// The field offset is read from the native runtime on every access, so the layout
 			// never has to be known on the managed side.
-			IntPtr fieldValue = *(IntPtr*)(void*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_boss));
+			IntPtr fieldValue = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_boss));
 			if (fieldValue == IntPtr.Zero)
 			{
 				// A zero native pointer maps to null rather than a wrapper around address zero.
@@ -45,7 +45,7 @@ public class BossBeggingTalkCombine : Il2CppSystem.Object
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// Writes go through the GC write barrier instead of a raw pointer store, so the native
 			// collector sees the new reference; assigning null stores a zero pointer.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_boss)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_boss)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -53,7 +53,7 @@ public class BossBeggingTalkCombine : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr fieldValue = *(IntPtr*)(void*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__bossBeggingTalkEventStarter));
+			IntPtr fieldValue = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__bossBeggingTalkEventStarter));
 			if (fieldValue == IntPtr.Zero)
 			{
 				return null;
@@ -63,7 +63,7 @@ public class BossBeggingTalkCombine : Il2CppSystem.Object
 		set
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__bossBeggingTalkEventStarter)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__bossBeggingTalkEventStarter)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -71,7 +71,7 @@ public class BossBeggingTalkCombine : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr fieldValue = *(IntPtr*)(void*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__disposable));
+			IntPtr fieldValue = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__disposable));
 			if (fieldValue == IntPtr.Zero)
 			{
 				return null;
@@ -81,7 +81,7 @@ public class BossBeggingTalkCombine : Il2CppSystem.Object
 		set
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__disposable)), IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__disposable)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -90,16 +90,16 @@ public class BossBeggingTalkCombine : Il2CppSystem.Object
 	public unsafe BossBeggingTalkCombine(BossDeadEventHandler boss, BossBeggingTalkEventStarter bossBeggingTalkEventStarter)
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<BossBeggingTalkCombine>.NativeClassPtr))
 	{
-		IntPtr intPtr = default(IntPtr);
+		IntPtr exc = default(IntPtr);
 		// The two argument slots follow the native constructor's parameter order: the boss handler
 		// first, then the dialogue starter.
 		void** ptr = stackalloc void*[2];
-		*ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)(object)boss);
-		*(IntPtr*)(ptr + 1) = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)(object)bossBeggingTalkEventStarter);
-		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_BossDeadEventHandler_BossBeggingTalkEventStarter_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)(object)this), (void**)(void*)ptr, out intPtr);
-		// A native exception is captured in intPtr by the invoke and only rethrown here, so
+		*ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(boss);
+		*(IntPtr*)(ptr + 1) = IL2CPP.Il2CppObjectBaseToPtr(bossBeggingTalkEventStarter);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_BossDeadEventHandler_BossBeggingTalkEventStarter_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out exc);
+		// A native exception is captured in exc by the invoke and only rethrown here, so
 		// nothing after the invoke may skip this check.
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	[CallerCount(0)]
@@ -107,10 +107,9 @@ public class BossBeggingTalkCombine : Il2CppSystem.Object
 	public unsafe virtual void Initialize()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr intPtr = default(IntPtr);
-		void** intPtr2 = null;
-		IntPtr intPtr3 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Initialize_Public_Virtual_Final_New_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)(object)this), (void**)intPtr2, out intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IntPtr exc = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Initialize_Public_Virtual_Final_New_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	[CallerCount(0)]
@@ -118,10 +117,9 @@ public class BossBeggingTalkCombine : Il2CppSystem.Object
 	public unsafe virtual void Dispose()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr intPtr = default(IntPtr);
-		void** intPtr2 = null;
-		IntPtr intPtr3 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Dispose_Public_Virtual_Final_New_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)(object)this), (void**)intPtr2, out intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IntPtr exc = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Dispose_Public_Virtual_Final_New_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	static BossBeggingTalkCombine()
@@ -145,7 +143,7 @@ public class BossBeggingTalkCombine : Il2CppSystem.Object
 	/// <summary>
 	/// Wraps an existing native object at this pointer without running the native constructor.
 	/// </summary>
-	public BossBeggingTalkCombine(System.IntPtr pointer)
+	public BossBeggingTalkCombine(IntPtr pointer)
 		: base(pointer)
 	{
 	}
