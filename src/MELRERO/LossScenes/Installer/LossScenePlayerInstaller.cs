@@ -98,11 +98,10 @@ namespace MELRERO.LossScenes.Installer
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             IntPtr exc = default(IntPtr);
-            IntPtr** ptr = null;
             // The method is looked up in the object's own native virtual slot, so a native
             // override runs instead of this class's entry. The null argument array means the
             // method takes no parameters.
-            IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exc);
+            IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
             // A native exception comes back in exc and is rethrown here as a managed one.
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
@@ -117,8 +116,7 @@ namespace MELRERO.LossScenes.Installer
             : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<LossScenePlayerInstaller>.NativeClassPtr))
         {
             IntPtr exc = default(IntPtr);
-            IntPtr** ptr = null;
-            IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exc);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
 
