@@ -44,7 +44,7 @@ public class LossSceneManagerInstaller : MonoInstaller
 			// The field offset comes from the native class at run time, so the raw slot is read at
 			// this object's address plus that offset.
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_uiObject);
-			nint num = *(nint*)(void*)intPtr;
+			nint num = *(nint*)intPtr;
 			// A zero slot means the field is unset, and the getter then returns null instead of a
 			// wrapper around a zero pointer.
 			if (num == 0)
@@ -73,7 +73,7 @@ public class LossSceneManagerInstaller : MonoInstaller
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_playerPrefab);
-			nint num = *(nint*)(void*)intPtr;
+			nint num = *(nint*)intPtr;
 			if (num == 0)
 			{
 				return null;
@@ -92,7 +92,7 @@ public class LossSceneManagerInstaller : MonoInstaller
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_fadeView);
-			nint num = *(nint*)(void*)intPtr;
+			nint num = *(nint*)intPtr;
 			if (num == 0)
 			{
 				return null;
@@ -111,7 +111,7 @@ public class LossSceneManagerInstaller : MonoInstaller
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_deadUI);
-			nint num = *(nint*)(void*)intPtr;
+			nint num = *(nint*)intPtr;
 			if (num == 0)
 			{
 				return null;
@@ -130,7 +130,7 @@ public class LossSceneManagerInstaller : MonoInstaller
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_talkEventFaderPrefab);
-			nint num = *(nint*)(void*)intPtr;
+			nint num = *(nint*)intPtr;
 			if (num == 0)
 			{
 				return null;
@@ -149,7 +149,7 @@ public class LossSceneManagerInstaller : MonoInstaller
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__uiViewFade);
-			nint num = *(nint*)(void*)intPtr;
+			nint num = *(nint*)intPtr;
 			if (num == 0)
 			{
 				return null;
@@ -168,7 +168,7 @@ public class LossSceneManagerInstaller : MonoInstaller
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_screenEffectCanvas);
-			nint num = *(nint*)(void*)intPtr;
+			nint num = *(nint*)intPtr;
 			if (num == 0)
 			{
 				return null;
@@ -187,7 +187,7 @@ public class LossSceneManagerInstaller : MonoInstaller
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_screenDisplayDialog);
-			nint num = *(nint*)(void*)intPtr;
+			nint num = *(nint*)intPtr;
 			if (num == 0)
 			{
 				return null;
@@ -208,15 +208,14 @@ public class LossSceneManagerInstaller : MonoInstaller
 		// Called for its check alone: it throws before any native call when this wrapper has no
 		// native object.
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		nint num = default(nint);
-		void** ptr = null;
+		nint exc = default(nint);
 		// The virtual slot is resolved on the live object, so a native override of InstallBindings
 		// runs instead of this class's own entry. A null argument array fits the method's lack of
 		// parameters.
-		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out num);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
 		// A non-zero exception pointer from the native call is rethrown here as a managed
 		// exception.
-		Il2CppException.RaiseExceptionIfNecessary(num);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	[CallerCount(0)]
@@ -224,15 +223,15 @@ public class LossSceneManagerInstaller : MonoInstaller
 	public unsafe void InjectLossSceneSkip(DiContainer diContainer)
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		nint num = default(nint);
+		nint exc = default(nint);
 		// This one-slot argument array holds the container pointer. A null container is passed as
 		// a zero pointer and not rejected here.
 		void** ptr = stackalloc void*[1];
 		*ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(diContainer);
 		// A private, non-virtual method is invoked directly through its method pointer, without a
 		// virtual lookup.
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_InjectLossSceneSkip_Private_Void_DiContainer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out num);
-		Il2CppException.RaiseExceptionIfNecessary(num);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_InjectLossSceneSkip_Private_Void_DiContainer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	[CallerCount(0)]
@@ -240,11 +239,11 @@ public class LossSceneManagerInstaller : MonoInstaller
 	public unsafe void InjectLossStageInitializer(DiContainer diContainer)
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		nint num = default(nint);
+		nint exc = default(nint);
 		void** ptr = stackalloc void*[1];
 		*ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(diContainer);
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_InjectLossStageInitializer_Private_Void_DiContainer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out num);
-		Il2CppException.RaiseExceptionIfNecessary(num);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_InjectLossStageInitializer_Private_Void_DiContainer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	/// <summary>
@@ -284,9 +283,8 @@ public class LossSceneManagerInstaller : MonoInstaller
 	{
 		// The base call has already allocated the native object, and the native constructor then
 		// runs on it here.
-		nint num = default(nint);
-		void** ptr = null;
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out num);
-		Il2CppException.RaiseExceptionIfNecessary(num);
+		nint exc = default(nint);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 }
