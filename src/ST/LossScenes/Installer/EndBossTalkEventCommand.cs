@@ -16,7 +16,7 @@ namespace ST.LossScenes.Installer
         public override async void OnEnter()
         {
             // Only the first entry of Blocks begins the talk.
-            var baseScene = await Blocks[0].BeginTalkEvent();
+            await Blocks[0].BeginTalkEvent();
             // Move the script on before removing this command, so the next step starts first.
             Continue();
             Destroy(this);
