@@ -27,15 +27,15 @@ namespace Fungus
 		// The commands of this block, in the order they run.
 		public List<Command> CommandList = new List<Command>();
 
-		private TaskCompletionSource<bool> _finished;
+		private TaskCompletionSource _finished;
 
 		/// <summary>
 		/// Starts the block by entering its first command. The task ends when its last command
-		/// continues; its result is false when the block has no commands.
+		/// continues, or at once when the block has no commands.
 		/// </summary>
-		public Task<bool> BeginTalkEvent()
+		public Task BeginTalkEvent()
 		{
-			_finished = new TaskCompletionSource<bool>();
+			_finished = new TaskCompletionSource();
 			Enter(0);
 			return _finished.Task;
 		}
@@ -44,7 +44,7 @@ namespace Fungus
 		{
 			if (index >= CommandList.Count)
 			{
-				_finished.TrySetResult(index > 0);
+				_finished.TrySetResult();
 				return;
 			}
 			CommandList[index].ParentBlock = this;
